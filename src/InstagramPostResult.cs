@@ -1,0 +1,5 @@
+public enum InstagramPostResult {
+	RESULT_OK,
+	NO_APPLICATION_INSTALLED,
+	INTERNAL_EXCEPTION
+}
