@@ -34,7 +34,7 @@ public class GooglePlayUtils : Singleton<GooglePlayUtils> {
 	void OnAdvertisingIdLoaded(string data) {
 		// Expects "id|flag"; data without a '|' makes info[1] throw, and a flag other than true or
 		// false throws in Convert.ToBoolean.
-		string[] info = data.Split(new char[] { '|' });
+		string[] info = data.Split('|');
 		string adId = info[0];
 		bool isLimitAdTrackingEnabled = Convert.ToBoolean(info[1]);
 		
