@@ -24,11 +24,11 @@ public class CrossPromotion : MonoBehaviour {
 
 		if (alter) {
 
-			iTween.ScaleTo (Pic.gameObject, iTween.Hash( "scale", Vector3.one , "islocal", true, "easetype", iTween.EaseType.easeOutCubic, "time", 1f));
+			iTween.ScaleTo (Pic, iTween.Hash( "scale", Vector3.one , "islocal", true, "easetype", iTween.EaseType.easeOutCubic, "time", 1f));
 			} else {
 
 			// Z is kept at 1; only width and height shrink.
-			iTween.ScaleTo (Pic.gameObject, iTween.Hash( "scale", new Vector3(0.3f,0.3f,1) , "islocal", true, "easetype", iTween.EaseType.easeOutCubic, "time", 1f));
+			iTween.ScaleTo (Pic, iTween.Hash( "scale", new Vector3(0.3f,0.3f,1) , "islocal", true, "easetype", iTween.EaseType.easeOutCubic, "time", 1f));
 
 			}
 	}

@@ -37,8 +37,6 @@ namespace UnityEngine {
 			_All.Add(this);
 		}
 
-		public GameObject gameObject => this;
-
 		public void SetActive(bool value) {
 			activeSelf = value;
 		}
