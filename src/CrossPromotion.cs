@@ -7,7 +7,7 @@ public class CrossPromotion : MonoBehaviour {
 	/// <summary>
 	/// Starts true so the first Anim call flips it and shrinks the picture first.
 	/// </summary>
-	bool alter = true;
+	bool grow = true;
 
 
 	void Start(){
@@ -20,9 +20,9 @@ public class CrossPromotion : MonoBehaviour {
 
 	void Anim(){
 
-		alter = !alter;
+		grow = !grow;
 
-		if (alter) {
+		if (grow) {
 
 			iTween.ScaleTo (Pic, iTween.Hash( "scale", Vector3.one , "islocal", true, "easetype", iTween.EaseType.easeOutCubic, "time", 1f));
 			} else {
